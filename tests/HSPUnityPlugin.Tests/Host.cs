@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The host's part: the controller on its GameObject, as a game's scene puts it there,
+// and answers sent by callback name, as the Java side's UnitySendMessage sends them.
+static class Host
+{
+    public static void Start()
+    {
+        if (GameObject.Find("HSPUnityPluginController") == null)
+        {
+            new GameObject("HSPUnityPluginController").AddComponent<HSPUnityPluginController>();
+        }
+    }
+
+    // Registers a callback as the wrappers do, for the components that have no wrapper here.
+    public static int Register(object callback)
+    {
+        int handlerNum = HSPUnityPluginController.getHandlerNum();
+        HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
+        return handlerNum;
+    }
+
+    public static void Send(string callback, string res)
+    {
+        com.unity3d.player.UnityPlayer.UnitySendMessage("HSPUnityPluginController", callback, res);
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+// A game's callbacks and listeners: each call is kept as it arrived (Last) and as text (Calls),
+// a handle object written as its class and handle, a result as its code.
+class Recorder :
+    HSPCore.HSPLoginCB, HSPCore.HSPLogoutCB, HSPCore.HSPRequestServerUTCCB,
+    HSPCore.HSPReceiveBeforeLoginListener, HSPCore.HSPReceiveAfterLoginListener,
+    HSPCoin.HSPMigrateCoinCB, HSPCoin.HSPQueryCoinBalanceCB, HSPCoin.HSPQueryCoinHistoryCB,
+    HSPMessage.HSPSendTextMessageCB, HSPMessage.HSPLoadMessagesCB, HSPMessage.HSPQueryNewMessageCountCB,
+    HSPMessage.HSPReceivePacketListener, HSPMessage.HSPReceivePushNotificationListener,
+    HSPMyProfile.HSPLoadMyProfileCB, HSPMyProfile.HSPReportNicknameCB, HSPMyProfile.HSPConfirmToExposeAgeCB,
+    HSPMyProfile.HSPChangeMyProfileListener,
+    HSPPayment.HSPPurchaseCB, HSPPayment.HSPRedeemCB,
+    HSPRanking.HSPLoadRankingsCB, HSPRanking.HSPLoadRankingCB, HSPRanking.HSPQueryScoresByScopeCB, HSPRanking.HSPQueryScoresAroundMemberNoCB,
+    HSPLine.HSPQueryLineFriendsCB, HSPLine.HSPQueryMidsCB, HSPLine.HSPRequestMissionStickerCB,
+    HSPKakao.HSPQueryHSPMemberNosCB, HSPKakao.HSPQueryKakaoIDsCB
+{
+    public List<string> Calls = new List<string>();
+    public object[] Last;
+
+    void Got(string name, params object[] args)
+    {
+        Last = args;
+        Calls.Add(name + "(" + string.Join(", ", args.Select(Text)) + ")");
+    }
+
+    static string Text(object value)
+    {
+        if (value == null) return "null";
+        if (value is string) return (string)value;
+        if (value is HSPResult) return "result " + ((HSPResult)value).GetCode();
+        if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss");
+        if (value is byte[]) return BitConverter.ToString((byte[])value);
+        if (value is IDictionary) return "{" + string.Join(", ", ((IDictionary)value).Cast<DictionaryEntry>().Select(e => Text(e.Key) + "=" + Text(e.Value))) + "}";
+        if (value is IEnumerable) return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Text)) + "]";
+        if (value is HSPLine.HSPLineProfile)
+        {
+            HSPLine.HSPLineProfile p = (HSPLine.HSPLineProfile)value;
+            return string.Join(" ", p.GetDisplayName(), p.GetMid(), p.GetPictureUrl(), p.GetStatusMessage(), p.GetMemberNo());
+        }
+        FieldInfo[] fields = value.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+        if (value.GetType().Assembly == typeof(HSPResult).Assembly && fields.Length == 1) return value.GetType().Name + " " + fields[0].GetValue(value);
+        return value.ToString();
+    }
+
+    public void OnLogin(HSPResult result, bool isNewUser) { Got("OnLogin", result, isNewUser); }
+    public void OnLogout(HSPResult result) { Got("OnLogout", result); }
+    public void OnServerUTCReceive(DateTime serverUTC, HSPResult result) { Got("OnServerUTCReceive", serverUTC, result); }
+    public void OnBeforeLogin() { Got("OnBeforeLogin"); }
+    public void OnAfterLogin() { Got("OnAfterLogin"); }
+
+    public void OnCoinMigration(long deposit, long withdraw, long balance, HSPResult result) { Got("OnCoinMigration", deposit, withdraw, balance, result); }
+    public void OnQueryCoinBalance(long total, long buy, long promotion, HSPResult result) { Got("OnQueryCoinBalance", total, buy, promotion, result); }
+    public void OnQueryCoinHistory(List<HSPCoinHistory> histories, long total, long buy, long promotion, HSPResult result) { Got("OnQueryCoinHistory", histories, total, buy, promotion, result); }
+
+    public void OnMessageSend(HSPMessage message, HSPResult result) { Got("OnMessageSend", message, result); }
+    public void OnMessagesLoad(List<HSPMessage> messages, HSPResult result) { Got("OnMessagesLoad", messages, result); }
+    public void OnNewMessageCountReceive(int count, HSPResult result) { Got("OnNewMessageCountReceive", count, result); }
+    public void OnPacketReceive(int packetId, int result, long memberNo, byte[] packet) { Got("OnPacketReceive", packetId, result, memberNo, packet); }
+    public void OnPushNotificationReceive(Dictionary<string, string> notification) { Got("OnPushNotificationReceive", notification); }
+
+    public void OnMyProfileLoad(HSPMyProfile myProfile, HSPResult result) { Got("OnMyProfileLoad", myProfile, result); }
+    public void OnReport(HSPResult result) { Got("OnReport", result); }
+    public void OnConfirm(HSPResult result) { Got("OnConfirm", result); }
+    public void OnMyProfileAllPropertiesChange() { Got("OnMyProfileAllPropertiesChange"); }
+    public void OnMyProfileBirthDateChange(int birthDate) { Got("OnMyProfileBirthDateChange", birthDate); }
+    public void OnMyProfileExposeAgeChange(bool exposeAge) { Got("OnMyProfileExposeAgeChange", exposeAge); }
+    public void OnMyProfileExposeGenderChange(bool exposeGender) { Got("OnMyProfileExposeGenderChange", exposeGender); }
+    public void OnMyProfileExposeIdpIDChange() { Got("OnMyProfileExposeIdpIDChange"); }
+    public void OnMyProfileExposeOnlineChange(bool exposeOnline) { Got("OnMyProfileExposeOnlineChange", exposeOnline); }
+    public void OnMyProfileGameUserDataChange(string gameUserData) { Got("OnMyProfileGameUserDataChange", gameUserData); }
+    public void OnMyProfileGenderChange(HSPDetailedProfile.HSPGender gender) { Got("OnMyProfileGenderChange", gender); }
+    public void OnMyProfileIdpIDChange() { Got("OnMyProfileIdpIDChange"); }
+    public void OnMyProfileImageChange() { Got("OnMyProfileImageChange"); }
+    public void OnMyProfileNicknameChange(string nickname) { Got("OnMyProfileNicknameChange", nickname); }
+    public void OnMyProfilePhoneNoChange(string phoneNo) { Got("OnMyProfilePhoneNoChange", phoneNo); }
+    public void OnMyProfileTodayWordsChange(string todayWords) { Got("OnMyProfileTodayWordsChange", todayWords); }
+    public void OnMyProfileUseAddressBookChange(bool useAddressBook) { Got("OnMyProfileUseAddressBookChange", useAddressBook); }
+
+    public void OnPurchase(HSPResult result) { Got("OnPurchase", result); }
+    public void OnRedeem(HSPResult result) { Got("OnRedeem", result); }
+
+    public void OnRankingsLoad(List<HSPRanking> rankings, int value, HSPRanking.HSPRankingPeriod period, HSPResult result) { Got("OnRankingsLoad", rankings, value, period, result); }
+    public void OnRankingLoad(HSPRanking ranking, HSPResult result) { Got("OnRankingLoad", ranking, result); }
+    public void OnScoresReceive(HSPScore myScore, List<HSPScore> scores, HSPResult result) { Got("OnScoresReceive", myScore, scores, result); }
+    public void OnScoresReceive(List<HSPScore> scores, HSPResult result) { Got("OnScoresReceive", scores, result); }
+
+    public void OnFriendsReceive(List<HSPLine.HSPLineProfile> friends, int total, HSPResult result) { Got("OnFriendsReceive", friends, total, result); }
+    public void OnMidsReceive(Dictionary<long, string> mids, HSPResult result) { Got("OnMidsReceive", mids, result); }
+    public void OnMissionStickerRequest(HSPResult result) { Got("OnMissionStickerRequest", result); }
+
+    public void onHSPMemberNosReceive(Dictionary<string, long> memberNos, HSPResult result) { Got("onHSPMemberNosReceive", memberNos, result); }
+    public void OnKakaoIDsReceive(Dictionary<long, string> kakaoIDs, HSPResult result) { Got("OnKakaoIDsReceive", kakaoIDs, result); }
+}
