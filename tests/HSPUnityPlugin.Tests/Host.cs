@@ -27,4 +27,10 @@ static class Host
     {
         com.unity3d.player.UnityPlayer.UnitySendMessage("HSPUnityPluginController", callback, res);
     }
+
+    // Registers the callback and sends it its answer: the handler number, then the tokens.
+    public static void Answer(object callback, string name, string tokens)
+    {
+        Send(name, Register(callback) + "|" + tokens);
+    }
 }

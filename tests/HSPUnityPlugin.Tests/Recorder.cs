@@ -35,7 +35,8 @@ class Recorder :
         if (value is HSPResult) return "result " + ((HSPResult)value).GetCode();
         if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss");
         if (value is byte[]) return BitConverter.ToString((byte[])value);
-        if (value is IDictionary) return "{" + string.Join(", ", ((IDictionary)value).Cast<DictionaryEntry>().Select(e => Text(e.Key) + "=" + Text(e.Value))) + "}";
+        IDictionary map = value as IDictionary;
+        if (map != null) return "{" + string.Join(", ", map.Keys.Cast<object>().Select(key => Text(key) + "=" + Text(map[key]))) + "}";
         if (value is IEnumerable) return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Text)) + "]";
         if (value is HSPLine.HSPLineProfile)
         {

@@ -352,10 +352,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileBirthDateChange : " + res);
 
+        int birthDate = 0; HSPUnityPlugin.GetIntValue(ref res, ref birthDate);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            int birthDate = 0; HSPUnityPlugin.GetIntValue(ref res, ref birthDate);
-
             listener.OnMyProfileBirthDateChange(birthDate);
         }
     }
@@ -364,10 +364,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileExposeAgeChange : " + res);
 
+        bool exposeAge = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeAge);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            bool exposeAge = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeAge);
-
             listener.OnMyProfileExposeAgeChange(exposeAge);
         }
     }
@@ -376,10 +376,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileExposeGenderChange : " + res);
 
+        bool exposeGender = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeGender);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            bool exposeGender = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeGender);
-
             listener.OnMyProfileExposeGenderChange(exposeGender);
         }
     }
@@ -398,10 +398,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileExposeOnlineChange : " + res);
 
+        bool exposeOnline = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeOnline);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            bool exposeOnline = false; HSPUnityPlugin.GetBoolValue(ref res, ref exposeOnline);
-
             listener.OnMyProfileExposeOnlineChange(exposeOnline);
         }
     }
@@ -410,10 +410,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileGameUserDataChange : " + res);
 
+        string gameUserData = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref gameUserData);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            string gameUserData = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref gameUserData);
-
             listener.OnMyProfileGameUserDataChange(gameUserData);
         }
     }
@@ -422,10 +422,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileGenderChange : " + res);
 
+        int gender = 0; HSPUnityPlugin.GetIntValue(ref res, ref gender);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            int gender = 0; HSPUnityPlugin.GetIntValue(ref res, ref gender);
-            
             listener.OnMyProfileGenderChange((HSPDetailedProfile.HSPGender)gender);
         }
     }
@@ -454,10 +454,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileNicknameChange : " + res);
 
+        string nickname = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref nickname);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            string nickname = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref nickname);
-
             listener.OnMyProfileNicknameChange(nickname);
         }
     }
@@ -466,10 +466,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfilePhoneNoChange : " + res);
 
+        string phoneNo = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref phoneNo);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            string phoneNo = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref phoneNo);
-
             listener.OnMyProfilePhoneNoChange(phoneNo);
         }
     }
@@ -478,10 +478,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileTodayWordsChange : " + res);
 
+        string todayWords = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref todayWords);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            string todayWords = string.Empty; HSPUnityPlugin.GetStringValue(ref res, ref todayWords);
-
             listener.OnMyProfileTodayWordsChange(todayWords);
         }
     }
@@ -490,10 +490,10 @@ public partial class HSPUnityPluginController : MonoBehaviour
     {
         HSPUnityPlugin.Log("hsp_myProfile_addMyProfileChangeListener_onMyProfileUseAddressBookChange : " + res);
 
+        bool useAddressBook = false; HSPUnityPlugin.GetBoolValue(ref res, ref useAddressBook);
+
         foreach (HSPMyProfile.HSPChangeMyProfileListener listener in sChangeMyProfileListenerSet)
         {
-            bool useAddressBook = false; HSPUnityPlugin.GetBoolValue(ref res, ref useAddressBook);
-
             listener.OnMyProfileUseAddressBookChange(useAddressBook);
         }
     }
