@@ -17,7 +17,9 @@ class Recorder :
     HSPPayment.HSPPurchaseCB, HSPPayment.HSPRedeemCB,
     HSPRanking.HSPLoadRankingsCB, HSPRanking.HSPLoadRankingCB, HSPRanking.HSPQueryScoresByScopeCB, HSPRanking.HSPQueryScoresAroundMemberNoCB,
     HSPLine.HSPQueryLineFriendsCB, HSPLine.HSPQueryMidsCB, HSPLine.HSPRequestMissionStickerCB,
-    HSPKakao.HSPQueryHSPMemberNosCB, HSPKakao.HSPQueryKakaoIDsCB
+    HSPKakao.HSPQueryHSPMemberNosCB, HSPKakao.HSPQueryKakaoIDsCB,
+    HSPProfile.HSPRequestProileImageUrlsCB, HSPProfile.HSPLoadProfilesCB, HSPProfile.HSPQueryCurrentGameNosCB, HSPProfile.HSPLoadDetailedProfileCB,
+    HSPGame.HSPLoadGamesCB, HSPGameLog.HSPLoadGameLogsCB
 {
     public List<string> Calls = new List<string>();
     public object[] Last;
@@ -96,4 +98,12 @@ class Recorder :
 
     public void onHSPMemberNosReceive(Dictionary<string, long> memberNos, HSPResult result) { Got("onHSPMemberNosReceive", memberNos, result); }
     public void OnKakaoIDsReceive(Dictionary<long, string> kakaoIDs, HSPResult result) { Got("OnKakaoIDsReceive", kakaoIDs, result); }
+
+    public void OnProfileImageUrlsReceive(List<string> imageUrls, HSPResult result) { Got("OnProfileImageUrlsReceive", imageUrls, result); }
+    public void OnProfilesLoad(List<HSPProfile> profiles, HSPResult result) { Got("OnProfilesLoad", profiles, result); }
+    public void OnCurrentGameNosReceive(Dictionary<long, int> currentGameNos, HSPResult result) { Got("OnCurrentGameNosReceive", currentGameNos, result); }
+    public void OnDetailedProfileLoad(HSPDetailedProfile detailedProfile, HSPResult result) { Got("OnDetailedProfileLoad", detailedProfile, result); }
+
+    public void OnGamesLoad(List<HSPGame> games, HSPResult result) { Got("OnGamesLoad", games, result); }
+    public void OnGameLogsLoad(List<HSPGameLog> gameLogs, HSPResult result) { Got("OnGameLogsLoad", gameLogs, result); }
 }

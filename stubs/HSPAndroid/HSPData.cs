@@ -1,0 +1,35 @@
+// Stand-in for the HSP and Facebook servers' data: what the stand-in of the HSP SDK's Java side
+// (HSPUnityPluginAndroid) computes its answers from. The start and the tests fill it.
+using System;
+using System.Collections.Generic;
+
+namespace com.hangame.hsp.unity
+{
+    public class Game
+    {
+        public int GameNo;
+        public string GameID, GameName, GameIconURL, StatusCode, RedirectionURL, BundleID, CustomURL;
+        public long AdminMemberNo;
+        public bool Supported, Installed;
+    }
+
+    public class GameLog
+    {
+        public long MemberNo;
+        public int GameNo;
+        public DateTime FirstPlayedDate, LastPlayedDate;
+    }
+
+    // Arrays by HSPPunishmentType and HSPIDPCode.
+    public class DetailedProfile
+    {
+        public bool Admin, NicknameChanged, AgeExposed, GenderExposed;
+        public int RelationTypeFromMe, RelationTypeToMe, Age, Gender;
+        public string TodayWords, GameUserData;
+        public int[] PunishmentCounts = new int[2];
+        public DateTime[] PunishmentEndDates = new DateTime[2];
+        public bool[] IdpIDExposed = new bool[3];
+        public string[] IdpIDs = new string[3];
+        public List<int> PlayedGameNos = new List<int>();
+    }
+}
