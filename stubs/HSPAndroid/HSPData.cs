@@ -20,6 +20,26 @@ namespace com.hangame.hsp.unity
         public DateTime FirstPlayedDate, LastPlayedDate;
     }
 
+    public class GameMail
+    {
+        public long MailNo, SenderMemberNo, ReceiverMemberNo;
+        public bool SenderAdmin, ReceiverAdmin, Read;
+        public int ContentType;
+        public string Content, Reserved;
+        public DateTime SentDate, ReceivedDate;
+        // Taken out of the sender's outgoing box, or out of the receiver's incoming box.
+        public bool RemovedFromOutgoing, RemovedFromIncoming;
+    }
+
+    // An item waiting to be delivered to a member.
+    public class Item
+    {
+        public long MemberNo;
+        public string ItemId;
+        public long ItemSequence;
+        public int Quantity;
+    }
+
     // Arrays by HSPPunishmentType and HSPIDPCode.
     public class DetailedProfile
     {

@@ -20,9 +20,18 @@ namespace com.hangame.hsp.unity
         public static long MemberNo;
         public static List<Game> Games = new List<Game>();
         public static List<GameLog> GameLogs = new List<GameLog>();
+        public static List<GameMail> Mails = new List<GameMail>();
+        public static List<Item> Items = new List<Item>();
 
         private static readonly Dictionary<int, object> sObjects = new Dictionary<int, object>();
         private static int sLastHandle;
+        private static long sLastMailNo;
+        private static long sTransactionId;
+        private static List<Item> sDeliveredItems = new List<Item>();
+
+        // HSPGameMailBoxType
+        private const int OUTGOING = 0;
+        private const int INCOMING = 1;
 
         public static int AddObject(object value)
         {
@@ -43,12 +52,15 @@ namespace com.hangame.hsp.unity
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
+        private static string Counted(int count, IEnumerable<object> tokens)
+        {
+            return string.Join("|", new object[] { count }.Concat(tokens).Select(Token));
+        }
+
         // The count, then a new handle for each object.
         private static string Handles(IEnumerable<object> values)
         {
-            List<object> tokens = new List<object> { values.Count() };
-            tokens.AddRange(values.Select(value => (object)AddObject(value)));
-            return string.Join("|", tokens);
+            return Counted(values.Count(), values.Select(value => (object)AddObject(value)));
         }
 
         private static void Send(string callback, params object[] tokens)
@@ -129,6 +141,113 @@ namespace com.hangame.hsp.unity
 
         // GameLog <
 
+        // GameMail >
+
+        public static string hsp_gameMail_toString(int gameMailNum) { return Describe(gameMailNum); }
+        public static long hsp_gameMail_getMailNo(int gameMailNum) { return Get<GameMail>(gameMailNum).MailNo; }
+        public static long hsp_gameMail_getSenderMemberNo(int gameMailNum) { return Get<GameMail>(gameMailNum).SenderMemberNo; }
+        public static long hsp_gameMail_getReceiverMemberNo(int gameMailNum) { return Get<GameMail>(gameMailNum).ReceiverMemberNo; }
+        public static bool hsp_gameMail_isSenderAdmin(int gameMailNum) { return Get<GameMail>(gameMailNum).SenderAdmin; }
+        public static bool hsp_gameMail_isReceiverAdmin(int gameMailNum) { return Get<GameMail>(gameMailNum).ReceiverAdmin; }
+        public static int hsp_gameMail_getContentType(int gameMailNum) { return Get<GameMail>(gameMailNum).ContentType; }
+        public static string hsp_gameMail_getContent(int gameMailNum) { return Get<GameMail>(gameMailNum).Content; }
+        public static string hsp_gameMail_getSentDate(int gameMailNum) { return Token(Get<GameMail>(gameMailNum).SentDate); }
+        public static string hsp_gameMail_getReceivedDate(int gameMailNum) { return Token(Get<GameMail>(gameMailNum).ReceivedDate); }
+        public static string hsp_gameMail_getReserved(int gameMailNum) { return Get<GameMail>(gameMailNum).Reserved; }
+
+        // Outgoing: sent by the signed-in member; incoming: sent to the signed-in member.
+        private static bool InBox(GameMail mail, int targetMailBox)
+        {
+            if (targetMailBox == OUTGOING)
+            {
+                return mail.SenderMemberNo == MemberNo && !mail.RemovedFromOutgoing;
+            }
+            return mail.ReceiverMemberNo == MemberNo && !mail.RemovedFromIncoming;
+        }
+
+        // From the signed-in member, dated now (to the second, as the dates travel).
+        public static void hsp_gameMail_sendGameMail(long receiverMemberNo, int contentType, string content, int handlerNum)
+        {
+            DateTime now = DateTime.ParseExact(Token(DateTime.Now), "yyyyMMddHHmmss", null);
+            GameMail mail = new GameMail { MailNo = ++sLastMailNo, SenderMemberNo = MemberNo, ReceiverMemberNo = receiverMemberNo,
+                ContentType = contentType, Content = content, SentDate = now, ReceivedDate = now };
+            Mails.Add(mail);
+            Send("hsp_gameMail_sendGameMail_onGameMailSend", handlerNum, AddObject(mail), SUCCESS);
+        }
+
+        // The box's mails of that content type sent at or before baseDate, newest first: one page, then the total count.
+        public static void hsp_gameMail_loadGameMails(int contentType, int targetMailBox, string baseDate, int pageNo, int pageSize, bool updateReadTime, int handlerNum)
+        {
+            DateTime date = DateTime.ParseExact(baseDate, "yyyyMMddHHmmss", null);
+            List<GameMail> mails = Mails.Where(mail => InBox(mail, targetMailBox) && mail.ContentType == contentType && mail.SentDate <= date)
+                .OrderByDescending(mail => mail.SentDate).ThenByDescending(mail => mail.MailNo).ToList();
+            List<GameMail> page = mails.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
+            if (updateReadTime)
+            {
+                page.ForEach(mail => mail.Read = true);
+            }
+            Send("hsp_gameMail_loadGameMails_onGameMailsLoad", handlerNum, Handles(page), mails.Count, SUCCESS);
+        }
+
+        public static void hsp_gameMail_queryNewGameMailCount(int contentType, int handlerNum)
+        {
+            int count = Mails.Count(mail => InBox(mail, INCOMING) && mail.ContentType == contentType && !mail.Read);
+            Send("hsp_gameMail_queryNewGameMailCount_onGameMailCountReceive", handlerNum, count, SUCCESS);
+        }
+
+        public static void hsp_gameMail_removeGameMail(int gameMailNum, int targetMailBox, int handlerNum)
+        {
+            GameMail mail = Get<GameMail>(gameMailNum);
+            bool mine = InBox(mail, targetMailBox);
+            if (mine && targetMailBox == OUTGOING)
+            {
+                mail.RemovedFromOutgoing = true;
+            }
+            else if (mine)
+            {
+                mail.RemovedFromIncoming = true;
+            }
+            Send("hsp_gameMail_removeGameMail_onGameMailRemove", handlerNum, mine ? SUCCESS : FAILURE);
+        }
+
+        // Only the sender changes a mail.
+        public static void hsp_gameMail_modifyGameMail(int gameMailNum, int contentType, string content, int handlerNum)
+        {
+            GameMail mail = Get<GameMail>(gameMailNum);
+            bool mine = InBox(mail, OUTGOING);
+            if (mine)
+            {
+                mail.ContentType = contentType;
+                mail.Content = content;
+            }
+            Send("hsp_gameMail_modifyGameMail_onGameMailModify", handlerNum, mine ? SUCCESS : FAILURE);
+        }
+
+        // GameMail <
+
+        // ItemDelivery >
+
+        // The items waiting for the signed-in member, under a new transaction id; this stand-in signs no receipt.
+        public static void hsp_itemDelivery_requestItemDelivery(int handlerNum)
+        {
+            sDeliveredItems = Items.Where(item => item.MemberNo == MemberNo).ToList();
+            string items = Counted(sDeliveredItems.Count, sDeliveredItems.SelectMany(item => new object[] { item.ItemId, item.ItemSequence, item.Quantity }));
+            Send("hsp_itemDelivery_requestItemDelivery_onRequestItemDelivery", handlerNum, SUCCESS, ++sTransactionId, items, string.Empty);
+        }
+
+        // Only for the last transaction: its items of those sequences are delivered.
+        public static bool hsp_itemDelivery_finishItemDelivery(long transactionId, long[] itemSequences)
+        {
+            if (transactionId != sTransactionId)
+            {
+                return false;
+            }
+            Items.RemoveAll(item => sDeliveredItems.Contains(item) && itemSequences.Contains(item.ItemSequence));
+            return true;
+        }
+
+        // ItemDelivery <
+
         // DetailedProfile >
 
         public static string hsp_detailedProfile_toString(int detailedProfileNum) { return Describe(detailedProfileNum); }
@@ -151,7 +270,7 @@ namespace com.hangame.hsp.unity
         public static string hsp_detailedProfile_getPlayedGameNoList(int detailedProfileNum)
         {
             List<int> gameNos = Get<DetailedProfile>(detailedProfileNum).PlayedGameNos;
-            return string.Join("|", new[] { gameNos.Count }.Concat(gameNos));
+            return Counted(gameNos.Count, gameNos.Cast<object>());
         }
 
         // DetailedProfile <

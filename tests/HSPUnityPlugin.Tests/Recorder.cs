@@ -19,7 +19,9 @@ class Recorder :
     HSPLine.HSPQueryLineFriendsCB, HSPLine.HSPQueryMidsCB, HSPLine.HSPRequestMissionStickerCB,
     HSPKakao.HSPQueryHSPMemberNosCB, HSPKakao.HSPQueryKakaoIDsCB,
     HSPProfile.HSPRequestProileImageUrlsCB, HSPProfile.HSPLoadProfilesCB, HSPProfile.HSPQueryCurrentGameNosCB, HSPProfile.HSPLoadDetailedProfileCB,
-    HSPGame.HSPLoadGamesCB, HSPGameLog.HSPLoadGameLogsCB
+    HSPGame.HSPLoadGamesCB, HSPGameLog.HSPLoadGameLogsCB,
+    HSPGameMail.HSPLoadGameMailsForPageCB, HSPGameMail.HSPQueryNewGameMailCountCB, HSPGameMail.HSPSendGameMailCB, HSPGameMail.HSPRemoveGameMailCB, HSPGameMail.HSPModifyGameMailCB,
+    HSPItemDelivery.HSPRequestItemDeliveryCB
 {
     public List<string> Calls = new List<string>();
     public object[] Last;
@@ -44,6 +46,12 @@ class Recorder :
         {
             HSPLine.HSPLineProfile p = (HSPLine.HSPLineProfile)value;
             return string.Join(" ", p.GetDisplayName(), p.GetMid(), p.GetPictureUrl(), p.GetStatusMessage(), p.GetMemberNo());
+        }
+        if (value is HSPGameMail) return ((HSPGameMail)value).GetContent();
+        if (value is HSPItemDelivery.HSPItemInfo)
+        {
+            HSPItemDelivery.HSPItemInfo item = (HSPItemDelivery.HSPItemInfo)value;
+            return string.Join(" ", item.GetItemId(), item.GetItemSequence(), item.GetQuantity());
         }
         FieldInfo[] fields = value.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
         if (value.GetType().Assembly == typeof(HSPResult).Assembly && fields.Length == 1) return value.GetType().Name + " " + fields[0].GetValue(value);
@@ -106,4 +114,12 @@ class Recorder :
 
     public void OnGamesLoad(List<HSPGame> games, HSPResult result) { Got("OnGamesLoad", games, result); }
     public void OnGameLogsLoad(List<HSPGameLog> gameLogs, HSPResult result) { Got("OnGameLogsLoad", gameLogs, result); }
+
+    public void OnGameMailsLoad(List<HSPGameMail> mails, int totalCount, HSPResult result) { Got("OnGameMailsLoad", mails, totalCount, result); }
+    public void OnGameMailCountReceive(int count, HSPResult result) { Got("OnGameMailCountReceive", count, result); }
+    public void OnGameMailSend(HSPGameMail sentMail, HSPResult result) { Got("OnGameMailSend", sentMail, result); }
+    public void OnGameMailRemove(HSPResult result) { Got("OnGameMailRemove", result); }
+    public void OnGameMailModify(HSPResult result) { Got("OnGameMailModify", result); }
+
+    public void OnRequestItemDelivery(HSPResult result, long transactionId, List<HSPItemDelivery.HSPItemInfo> items, string receipt) { Got("OnRequestItemDelivery", result, transactionId, items, receipt); }
 }
