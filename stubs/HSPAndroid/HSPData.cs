@@ -40,6 +40,15 @@ namespace com.hangame.hsp.unity
         public int Quantity;
     }
 
+    // A Facebook user, and the posts on the user's wall: "message [image]".
+    public class FacebookUser
+    {
+        public string Id, Name;
+        public long MemberNo;
+        public bool IsMyFriend;
+        public List<string> Wall = new List<string>();
+    }
+
     // Arrays by HSPPunishmentType and HSPIDPCode.
     public class DetailedProfile
     {

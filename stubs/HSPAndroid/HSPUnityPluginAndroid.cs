@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using com.unity3d.player;
 
@@ -22,12 +23,19 @@ namespace com.hangame.hsp.unity
         public static List<GameLog> GameLogs = new List<GameLog>();
         public static List<GameMail> Mails = new List<GameMail>();
         public static List<Item> Items = new List<Item>();
+        public static List<FacebookUser> FacebookUsers = new List<FacebookUser>();
+        // The Facebook session's token; null when signed out.
+        public static string FacebookAccessToken;
 
         private static readonly Dictionary<int, object> sObjects = new Dictionary<int, object>();
         private static int sLastHandle;
         private static long sLastMailNo;
         private static long sTransactionId;
         private static List<Item> sDeliveredItems = new List<Item>();
+        private static FacebookUser sFacebookUser;
+
+        // The file that HSPFacebook has Application.CaptureScreenshot write before an upload of the screen.
+        private const string SCREENSHOT = "facebookScreenShot.png";
 
         // HSPGameMailBoxType
         private const int OUTGOING = 0;
@@ -247,6 +255,129 @@ namespace com.hangame.hsp.unity
         }
 
         // ItemDelivery <
+
+        // Facebook >
+
+        private static FacebookUser FindFacebookUser(string facebookId)
+        {
+            return FacebookUsers.Find(user => user.Id == facebookId);
+        }
+
+        // The signed-in member's Facebook user, with a new token; a session that is open stays as it is.
+        private static bool SignIn()
+        {
+            if (sFacebookUser == null)
+            {
+                sFacebookUser = FacebookUsers.Find(user => user.MemberNo == MemberNo);
+                FacebookAccessToken = sFacebookUser == null ? null : Guid.NewGuid().ToString("N");
+            }
+            return sFacebookUser != null;
+        }
+
+        private static void SignOut()
+        {
+            sFacebookUser = null;
+            FacebookAccessToken = null;
+        }
+
+        // Signs in first when doAuthentication is set, else needs the session; the post goes on the user's wall.
+        private static int Post(bool doAuthentication, string message, string image)
+        {
+            if (!(doAuthentication ? SignIn() : sFacebookUser != null))
+            {
+                return FAILURE;
+            }
+            sFacebookUser.Wall.Add(message + " [" + image + "]");
+            return SUCCESS;
+        }
+
+        private static int Upload(bool doAuthentication, string message, string imagePath)
+        {
+            return File.Exists(imagePath) ? Post(doAuthentication, message, imagePath) : FAILURE;
+        }
+
+        public static void hsp_facebook_login(bool force, int handlerNum)
+        {
+            if (force)
+            {
+                SignOut();
+            }
+            Send("hsp_facebook_login_onLogin", handlerNum, SignIn() ? SUCCESS : FAILURE);
+        }
+
+        public static void hsp_facebook_logout(int handlerNum)
+        {
+            SignOut();
+            Send("hsp_facebook_logout_onLogout", handlerNum, SUCCESS);
+        }
+
+        public static void hsp_facebook_verifyAuthentication(int handlerNum)
+        {
+            Send("hsp_facebook_verifyAuthentication_onAuthenticationVerify", handlerNum, sFacebookUser != null ? SUCCESS : FAILURE);
+        }
+
+        public static void hsp_facebook_feed(bool doAuthentication, string message, string imageURL, string name, string link, string captionLink, string descriptionLink, int handlerNum)
+        {
+            Send("hsp_facebook_feed_onFeed", handlerNum, Post(doAuthentication, message, imageURL));
+        }
+
+        public static void hsp_facebook_feedByUI(bool doAuthentication, string message, string imageURL, string name, string link, string captionLink, string descriptionLink, int handlerNum)
+        {
+            Send("hsp_facebook_feedByUI_onFeed", handlerNum, Post(doAuthentication, message, imageURL));
+        }
+
+        public static void hsp_facebook_uploadImagePath(bool doAuthentication, string message, string imagePath, int handlerNum)
+        {
+            Send("hsp_facebook_uploadImagePath_onImageUpload", handlerNum, Upload(doAuthentication, message, imagePath));
+        }
+
+        public static void hsp_facebook_uploadImagePathByUI(bool doAuthentication, string message, string imagePath, int handlerNum)
+        {
+            Send("hsp_facebook_uploadImagePathByUI_onImageUpload", handlerNum, Upload(doAuthentication, message, imagePath));
+        }
+
+        public static void hsp_facebook_uploadScreenShot(bool doAuthentication, string message, int handlerNum)
+        {
+            Send("hsp_facebook_uploadScreenShot_onImageUpload", handlerNum, Upload(doAuthentication, message, SCREENSHOT));
+        }
+
+        public static void hsp_facebook_uploadScreenShotByUI(bool doAuthentication, string message, int handlerNum)
+        {
+            Send("hsp_facebook_uploadScreenShotByUI_onImageUpload", handlerNum, Upload(doAuthentication, message, SCREENSHOT));
+        }
+
+        public static void hsp_facebook_requestUserName(string idCode, int handlerNum)
+        {
+            FacebookUser user = FindFacebookUser(idCode);
+            Send("hsp_facebook_requestUserName_onUserNameReceive", handlerNum, user == null ? string.Empty : user.Name, user == null ? FAILURE : SUCCESS);
+        }
+
+        // An unknown id is left out.
+        public static void hsp_facebook_queryHSPMemberNos(string[] fbIds, int handlerNum)
+        {
+            Send("hsp_facebook_queryHSPMemberNos_onHSPMemberNosReceive", handlerNum, Handles(fbIds.Select(FindFacebookUser).Where(user => user != null)), SUCCESS);
+        }
+
+        // At most 50 ids at a time.
+        public static void hsp_facebook_sendAppRequest(string[] fbIds, string message, int handlerNum)
+        {
+            Send("hsp_facebook_sendAppRequest_onAppRequestSend", handlerNum, fbIds.Length > 50 ? FAILURE : SUCCESS);
+        }
+
+        // -1 when signed out.
+        public static int hsp_facebook_getOAuthInfo()
+        {
+            return sFacebookUser == null ? -1 : AddObject(FacebookAccessToken);
+        }
+
+        public static string hsp_oAuth20_toString(int oAuth20Num) { return Get<string>(oAuth20Num); }
+
+        public static string hsp_facebookProfile_toString(int facebookProfileNum) { return Describe(facebookProfileNum); }
+        public static string hsp_facebookProfile_getFacebookId(int facebookProfileNum) { return Get<FacebookUser>(facebookProfileNum).Id; }
+        public static long hsp_facebookProfile_getMemberNo(int facebookProfileNum) { return Get<FacebookUser>(facebookProfileNum).MemberNo; }
+        public static bool hsp_facebookProfile_isMyFriend(int facebookProfileNum) { return Get<FacebookUser>(facebookProfileNum).IsMyFriend; }
+
+        // Facebook <
 
         // DetailedProfile >
 

@@ -21,7 +21,10 @@ class Recorder :
     HSPProfile.HSPRequestProileImageUrlsCB, HSPProfile.HSPLoadProfilesCB, HSPProfile.HSPQueryCurrentGameNosCB, HSPProfile.HSPLoadDetailedProfileCB,
     HSPGame.HSPLoadGamesCB, HSPGameLog.HSPLoadGameLogsCB,
     HSPGameMail.HSPLoadGameMailsForPageCB, HSPGameMail.HSPQueryNewGameMailCountCB, HSPGameMail.HSPSendGameMailCB, HSPGameMail.HSPRemoveGameMailCB, HSPGameMail.HSPModifyGameMailCB,
-    HSPItemDelivery.HSPRequestItemDeliveryCB
+    HSPItemDelivery.HSPRequestItemDeliveryCB,
+    HSPFacebook.HSPFacebookLoginCB, HSPFacebook.HSPFacebookLogoutCB, HSPFacebook.HSPFacebookVerifyAuthenticationCB, HSPFacebook.HSPFacebookFeedCB,
+    HSPFacebook.HSPFacebookFeedByUICB, HSPFacebook.HSPFacebookUploadImageCB, HSPFacebook.HSPFacebookUploadImageByUICB, HSPFacebook.HSPFacebookUploadScreenShotCB,
+    HSPFacebook.HSPFacebookUploadScreenShotByUICB, HSPFacebook.HSPFacebookRequestUserNameCB, HSPFacebook.HSPFacebookQueryHSPMemberNosCB, HSPFacebook.HSPFacebookSendAppRequestCB
 {
     public List<string> Calls = new List<string>();
     public object[] Last;
@@ -52,6 +55,11 @@ class Recorder :
         {
             HSPItemDelivery.HSPItemInfo item = (HSPItemDelivery.HSPItemInfo)value;
             return string.Join(" ", item.GetItemId(), item.GetItemSequence(), item.GetQuantity());
+        }
+        if (value is HSPFacebookProfile)
+        {
+            HSPFacebookProfile profile = (HSPFacebookProfile)value;
+            return string.Join(" ", profile.GetFacebookId(), profile.GetMemberNo(), profile.IsMyFriend());
         }
         FieldInfo[] fields = value.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
         if (value.GetType().Assembly == typeof(HSPResult).Assembly && fields.Length == 1) return value.GetType().Name + " " + fields[0].GetValue(value);
@@ -122,4 +130,12 @@ class Recorder :
     public void OnGameMailModify(HSPResult result) { Got("OnGameMailModify", result); }
 
     public void OnRequestItemDelivery(HSPResult result, long transactionId, List<HSPItemDelivery.HSPItemInfo> items, string receipt) { Got("OnRequestItemDelivery", result, transactionId, items, receipt); }
+
+    public void OnLogin(HSPResult result) { Got("OnLogin", result); }
+    public void OnAuthenticationVerify(HSPResult result) { Got("OnAuthenticationVerify", result); }
+    public void OnFeed(HSPResult result) { Got("OnFeed", result); }
+    public void OnImageUpload(HSPResult result) { Got("OnImageUpload", result); }
+    public void OnUserNameReceive(string name, HSPResult result) { Got("OnUserNameReceive", name, result); }
+    public void OnHSPMemberNosReceive(List<HSPFacebookProfile> fbFriendList, HSPResult result) { Got("OnHSPMemberNosReceive", fbFriendList, result); }
+    public void OnAppRequestSend(HSPResult result) { Got("OnAppRequestSend", result); }
 }

@@ -311,6 +311,202 @@ public partial class HSPUnityPluginController : MonoBehaviour
 
     // Core Callback <
 
+    // Facebook Callback >
+
+    public void hsp_facebook_login_onLogin(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_login_onLogin : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookLoginCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookLoginCB)tmpObject).OnLogin(result);
+        }
+    }
+
+    public void hsp_facebook_logout_onLogout(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_logout_onLogout : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookLogoutCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookLogoutCB)tmpObject).OnLogout(result);
+        }
+    }
+
+    public void hsp_facebook_verifyAuthentication_onAuthenticationVerify(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_verifyAuthentication_onAuthenticationVerify : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookVerifyAuthenticationCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookVerifyAuthenticationCB)tmpObject).OnAuthenticationVerify(result);
+        }
+    }
+
+    public void hsp_facebook_feed_onFeed(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_feed_onFeed : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookFeedCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookFeedCB)tmpObject).OnFeed(result);
+        }
+    }
+
+    public void hsp_facebook_feedByUI_onFeed(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_feedByUI_onFeed : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookFeedByUICB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookFeedByUICB)tmpObject).OnFeed(result);
+        }
+    }
+
+    public void hsp_facebook_uploadImagePath_onImageUpload(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_uploadImagePath_onImageUpload : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookUploadImageCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookUploadImageCB)tmpObject).OnImageUpload(result);
+        }
+    }
+
+    public void hsp_facebook_uploadImagePathByUI_onImageUpload(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_uploadImagePathByUI_onImageUpload : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookUploadImageByUICB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookUploadImageByUICB)tmpObject).OnImageUpload(result);
+        }
+    }
+
+    public void hsp_facebook_uploadScreenShot_onImageUpload(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_uploadScreenShot_onImageUpload : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookUploadScreenShotCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookUploadScreenShotCB)tmpObject).OnImageUpload(result);
+        }
+    }
+
+    public void hsp_facebook_uploadScreenShotByUI_onImageUpload(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_uploadScreenShotByUI_onImageUpload : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookUploadScreenShotByUICB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookUploadScreenShotByUICB)tmpObject).OnImageUpload(result);
+        }
+    }
+
+    public void hsp_facebook_requestUserName_onUserNameReceive(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_requestUserName_onUserNameReceive : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookRequestUserNameCB)
+        {
+            string name = string.Empty;
+            HSPUnityPlugin.GetStringValue(ref res, ref name);
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookRequestUserNameCB)tmpObject).OnUserNameReceive(name, result);
+        }
+    }
+
+    public void hsp_facebook_queryHSPMemberNos_onHSPMemberNosReceive(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_queryHSPMemberNos_onHSPMemberNosReceive : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookQueryHSPMemberNosCB)
+        {
+            List<HSPFacebookProfile> list = new List<HSPFacebookProfile>();
+            int count = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref count);
+            for (int i = 0; i < count; i++)
+            {
+                int nativeRef = 0;
+                HSPUnityPlugin.GetIntValue(ref res, ref nativeRef);
+                HSPFacebookProfile d = new HSPFacebookProfile(nativeRef);
+                list.Add(d);
+            }
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookQueryHSPMemberNosCB)tmpObject).OnHSPMemberNosReceive(list, result);
+        }
+    }
+
+    public void hsp_facebook_sendAppRequest_onAppRequestSend(string res)
+    {
+        HSPUnityPlugin.Log("hsp_facebook_sendAppRequest_onAppRequestSend : " + res);
+        int handlerMapIndex = -1;
+        HSPUnityPlugin.GetIntValue(ref res, ref handlerMapIndex);
+        object tmpObject = HSPUnityPluginController.sHandlerMap[handlerMapIndex];
+        if (tmpObject != null && tmpObject is HSPFacebook.HSPFacebookSendAppRequestCB)
+        {
+            int resultInt = 0;
+            HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
+            HSPResult result = new HSPResult(resultInt);
+            ((HSPFacebook.HSPFacebookSendAppRequestCB)tmpObject).OnAppRequestSend(result);
+        }
+    }
+
+    // Facebook Callback <
+
     // Game Callback >
 
     public void hsp_game_loadGames_onGamesLoad(string res)
