@@ -14,8 +14,8 @@ namespace com.hangame.hsp.unity
 {
     public static class HSPUnityPluginAndroid
     {
-        public const int SUCCESS = 0;
-        public const int FAILURE = 1;
+        private const int SUCCESS = 0;
+        private const int FAILURE = 1;
 
         // The signed-in member.
         public static long MemberNo;
