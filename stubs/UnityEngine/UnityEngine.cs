@@ -1,6 +1,7 @@
 // Stand-in for Unity's engine (UnityEngine.dll and the Java class com.unity3d.player.UnityPlayer),
 // which can't be had here: only the members that the plug-in, the HSP Java side stand-in and the start call.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -8,9 +9,56 @@ using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
+    public class Object
+    {
+        public static T FindObjectOfType<T>() where T : MonoBehaviour
+        {
+            return GameObject.FindComponent<T>();
+        }
+    }
+
     public class MonoBehaviour
     {
         public GameObject gameObject { get; internal set; }
+
+        // Runs the routine up to its first yield; only WaitForEndOfFrame is yielded here.
+        public void StartCoroutine(IEnumerator routine)
+        {
+            if (routine.MoveNext())
+            {
+                Frame.sWaiting.Add(routine);
+            }
+        }
+    }
+
+    public class WaitForEndOfFrame
+    {
+    }
+
+    // Not Unity's: the host ends each frame, as the engine's player loop does. The screenshots asked for
+    // in the frame are written, then the coroutines that wait for the end of the frame go on.
+    public static class Frame
+    {
+        internal static readonly List<string> sScreenshots = new List<string>();
+        internal static readonly List<IEnumerator> sWaiting = new List<IEnumerator>();
+
+        public static void End()
+        {
+            foreach (string fileName in sScreenshots)
+            {
+                Application.WriteBlankPng(fileName);
+            }
+            sScreenshots.Clear();
+            List<IEnumerator> waiting = new List<IEnumerator>(sWaiting);
+            sWaiting.Clear();
+            foreach (IEnumerator routine in waiting)
+            {
+                if (routine.MoveNext())
+                {
+                    sWaiting.Add(routine);
+                }
+            }
+        }
     }
 
     public class GameObject
@@ -37,6 +85,19 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             return sSceneObjects.Find(gameObject => gameObject.name == name);
+        }
+
+        internal static T FindComponent<T>() where T : MonoBehaviour
+        {
+            foreach (GameObject gameObject in sSceneObjects)
+            {
+                T component = (T)gameObject.mComponents.Find(each => each is T);
+                if (component != null)
+                {
+                    return component;
+                }
+            }
+            return null;
         }
 
         // Calls the public method of that name on each component that has it; throws where none has it.
@@ -73,7 +134,13 @@ namespace UnityEngine
         // A blank 1x1 PNG: the renderer is not rebuilt, the file is written where a game's script expects it.
         private const string BLANK_PNG = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=";
 
+        // As in Unity, the file is written at the end of the frame.
         public static void CaptureScreenshot(string fileName)
+        {
+            Frame.sScreenshots.Add(fileName);
+        }
+
+        internal static void WriteBlankPng(string fileName)
         {
             File.WriteAllBytes(fileName, Convert.FromBase64String(BLANK_PNG));
         }

@@ -58,8 +58,11 @@ public class FacebookTests
         Assert.Equal("OnImageUpload(result 1)", Answer(() => HSPFacebook.UploadImage(false, "lost", image + ".missing", recorder)));
         Assert.Equal("OnImageUpload(result 0)", Answer(() => HSPFacebook.UploadImageByUI(false, "photo by UI", image, recorder)));
         Assert.Equal("OnImageUpload(result 1)", Answer(() => HSPFacebook.UploadImageByUI(false, "lost by UI", image + ".missing", recorder)));
-        Assert.Equal("OnImageUpload(result 0)", Answer(() => HSPFacebook.UploadScreenShot(false, "shot", recorder)));
-        Assert.Equal("OnImageUpload(result 0)", Answer(() => HSPFacebook.UploadScreenShotByUI(false, "shot by UI", recorder)));
+        // The capture is written at the end of the frame: the upload must not start before it.
+        File.Delete("facebookScreenShot.png");
+        Assert.Equal("OnImageUpload(result 0)", Answer(() => { HSPFacebook.UploadScreenShot(false, "shot", recorder); UnityEngine.Frame.End(); }));
+        File.Delete("facebookScreenShot.png");
+        Assert.Equal("OnImageUpload(result 0)", Answer(() => { HSPFacebook.UploadScreenShotByUI(false, "shot by UI", recorder); UnityEngine.Frame.End(); }));
 
         Assert.Equal(new[] { "hello [http://img/1]", "by UI [http://img/2]", "photo [" + image + "]", "photo by UI [" + image + "]",
             "shot [facebookScreenShot.png]", "shot by UI [facebookScreenShot.png]" }, me.Wall);

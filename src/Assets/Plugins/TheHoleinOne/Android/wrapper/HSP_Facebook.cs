@@ -180,7 +180,8 @@ public class HSPFacebook{
 		{
 			HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
 		}
-		HSPUnityPluginController.hsp_facebook_uploadScreenShot (doAuthentication, message, handlerNum);
+		// 스크린샷은 프레임이 끝날 때 저장되므로, 업로드는 그 뒤에 시작합니다.
+		UnityEngine.Object.FindObjectOfType<HSPUnityPluginController>().StartCoroutine (AtEndOfFrame (delegate { HSPUnityPluginController.hsp_facebook_uploadScreenShot (doAuthentication, message, handlerNum); }));
 	}
 
 	/// <summary>
@@ -223,7 +224,8 @@ public class HSPFacebook{
 		{
 			HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
 		}
-		HSPUnityPluginController.hsp_facebook_uploadScreenShotByUI (doAuthentication, message, handlerNum);
+		// 스크린샷은 프레임이 끝날 때 저장되므로, 업로드는 그 뒤에 시작합니다.
+		UnityEngine.Object.FindObjectOfType<HSPUnityPluginController>().StartCoroutine (AtEndOfFrame (delegate { HSPUnityPluginController.hsp_facebook_uploadScreenShotByUI (doAuthentication, message, handlerNum); }));
 	}
 
 	/// <summary>
@@ -333,5 +335,14 @@ public class HSPFacebook{
 			return null;
 		}
 		return new HSPOAuth20 (result);
+	}
+
+	/// <summary>
+	/// 프레임이 끝난 뒤에 call을 실행합니다.
+	/// </summary>
+	private static System.Collections.IEnumerator AtEndOfFrame(Action call)
+	{
+		yield return new UnityEngine.WaitForEndOfFrame();
+		call();
 	}
 }
