@@ -13,7 +13,15 @@ namespace UnityEngine
     {
         public static T FindObjectOfType<T>() where T : MonoBehaviour
         {
-            return GameObject.FindComponent<T>();
+            foreach (GameObject gameObject in GameObject.sSceneObjects)
+            {
+                T component = (T)gameObject.mComponents.Find(each => each is T);
+                if (component != null)
+                {
+                    return component;
+                }
+            }
+            return null;
         }
     }
 
@@ -63,8 +71,8 @@ namespace UnityEngine
 
     public class GameObject
     {
-        private static readonly List<GameObject> sSceneObjects = new List<GameObject>();
-        private readonly List<MonoBehaviour> mComponents = new List<MonoBehaviour>();
+        internal static readonly List<GameObject> sSceneObjects = new List<GameObject>();
+        internal readonly List<MonoBehaviour> mComponents = new List<MonoBehaviour>();
 
         public string name { get; private set; }
 
@@ -85,19 +93,6 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             return sSceneObjects.Find(gameObject => gameObject.name == name);
-        }
-
-        internal static T FindComponent<T>() where T : MonoBehaviour
-        {
-            foreach (GameObject gameObject in sSceneObjects)
-            {
-                T component = (T)gameObject.mComponents.Find(each => each is T);
-                if (component != null)
-                {
-                    return component;
-                }
-            }
-            return null;
         }
 
         // Calls the public method of that name on each component that has it; throws where none has it.
