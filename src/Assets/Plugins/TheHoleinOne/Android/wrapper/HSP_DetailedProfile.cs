@@ -136,10 +136,7 @@ public class HSPDetailedProfile
 	{
 		HSPUnityPlugin.Log ("[HSPDetailedProfile] GetPunishmentEndDate");
 		string from = HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate (mDetailedProfileNum, (int)type);
-		DateTime result = new DateTime();
-		result = DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
-
-		return result;
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
 	}
 
 	/// <summary>

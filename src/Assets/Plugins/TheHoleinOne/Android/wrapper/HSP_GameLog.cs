@@ -49,10 +49,7 @@ public class HSPGameLog
 	{
 		HSPUnityPlugin.Log ("[HSPGameLog] GetFirstPlayedDate");
 		string from = HSPUnityPluginController.hsp_gameLog_getFirstPlayedDate (mGameLogNum);
-		DateTime result = new DateTime();
-		result = DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
-
-		return result;
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
 	}
 
 	/// <summary>
@@ -63,10 +60,7 @@ public class HSPGameLog
 	{
 		HSPUnityPlugin.Log ("[HSPGameLog] GetLastPlayedDate");
 		string from = HSPUnityPluginController.hsp_gameLog_getLastPlayedDate (mGameLogNum);
-		DateTime result = new DateTime();
-		result = DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
-
-		return result;
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
 	}
 
 	/// <summary>

@@ -136,10 +136,7 @@ public class HSPGameMail
 	{
 		HSPUnityPlugin.Log ("[HSPGameMail] GetSentDate");
 		string from = HSPUnityPluginController.hsp_gameMail_getSentDate (mGameMailNum);
-		DateTime result = new DateTime ();
-		result = DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
-
-		return result;
+		return DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
 	}
 
 	/// <summary>
@@ -150,10 +147,7 @@ public class HSPGameMail
 	{
 		HSPUnityPlugin.Log ("[HSPGameMail] GetReceivedDate");
 		string from = HSPUnityPluginController.hsp_gameMail_getReceivedDate (mGameMailNum);
-		DateTime result = new DateTime();
-		result = DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
-
-		return result;
+		return DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
 	}
 
 	/// <summary>

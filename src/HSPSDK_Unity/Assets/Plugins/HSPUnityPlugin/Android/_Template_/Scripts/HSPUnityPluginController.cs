@@ -228,8 +228,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
         {
             string utcFormat = string.Empty;
             HSPUnityPlugin.GetStringValue(ref res, ref utcFormat);
-            DateTime dateTime = new DateTime();
-            dateTime = DateTime.ParseExact(utcFormat, "yyyyMMddHHmmss", null);
+            DateTime dateTime = DateTime.ParseExact(utcFormat, "yyyyMMddHHmmss", null);
             int resultInt = 0;
             HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
             HSPResult result = new HSPResult(resultInt);
