@@ -673,25 +673,25 @@ public partial class HSPUnityPluginController : MonoBehaviour
             int resultInt = 0;
             HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
             HSPResult result = new HSPResult(resultInt);
-            long receiptNo = 0;
-            HSPUnityPlugin.GetLongValue(ref res, ref receiptNo);
-            List<HSPItemDelivery.HSPItemInfo> mailItemList = new List<HSPItemDelivery.HSPItemInfo>();
+            long transactionId = 0;
+            HSPUnityPlugin.GetLongValue(ref res, ref transactionId);
+            List<HSPItemDelivery.HSPItemInfo> itemInfoList = new List<HSPItemDelivery.HSPItemInfo>();
             int count = 0;
             HSPUnityPlugin.GetIntValue(ref res, ref count);
             for (int i = 0; i < count; i++)
             {
                 string itemCode = string.Empty;
                 HSPUnityPlugin.GetStringValue(ref res, ref itemCode);
-                long unitPrice = 0;
-                HSPUnityPlugin.GetLongValue(ref res, ref unitPrice);
+                long itemSequence = 0;
+                HSPUnityPlugin.GetLongValue(ref res, ref itemSequence);
                 int quantity = 0;
                 HSPUnityPlugin.GetIntValue(ref res, ref quantity);
-                HSPItemDelivery.HSPItemInfo info = new HSPItemDelivery.HSPItemInfo(itemCode, unitPrice, quantity);
-                mailItemList.Add(info);
+                HSPItemDelivery.HSPItemInfo info = new HSPItemDelivery.HSPItemInfo(itemCode, itemSequence, quantity);
+                itemInfoList.Add(info);
             }
-            string mailItemsSignature = string.Empty;
-            HSPUnityPlugin.GetStringValue(ref res, ref mailItemsSignature);
-            ((HSPItemDelivery.HSPRequestItemDeliveryCB)tmpObject).OnRequestItemDelivery(result, receiptNo, mailItemList, mailItemsSignature);
+            string receipt = string.Empty;
+            HSPUnityPlugin.GetStringValue(ref res, ref receipt);
+            ((HSPItemDelivery.HSPRequestItemDeliveryCB)tmpObject).OnRequestItemDelivery(result, transactionId, itemInfoList, receipt);
         }
     }
 
