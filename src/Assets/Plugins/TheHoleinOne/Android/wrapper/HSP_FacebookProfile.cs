@@ -4,18 +4,18 @@
 /// </summary>
 public class HSPFacebookProfile
 {
-	private int mfacebookProfileNum;
+	private int mFacebookProfileNum;
 
 	public HSPFacebookProfile(int facebookProfileNum)
 	{
 		HSPUnityPlugin.Log ("[HSPFacebookProfile] HSPFacebookProfile : " + facebookProfileNum);
-		mfacebookProfileNum = facebookProfileNum;
+		mFacebookProfileNum = facebookProfileNum;
 	}
 
 	~HSPFacebookProfile()
 	{
-		HSPUnityPlugin.Log ("[HSPFacebookProfile] ~HSPFacebookProfile : " + mfacebookProfileNum);
-		HSPUnityPluginController.sReleaseObjectList.Add (mfacebookProfileNum);
+		HSPUnityPlugin.Log ("[HSPFacebookProfile] ~HSPFacebookProfile : " + mFacebookProfileNum);
+		HSPUnityPluginController.sReleaseObjectList.Add (mFacebookProfileNum);
 	}
 
 	/// <summary>
@@ -24,7 +24,7 @@ public class HSPFacebookProfile
 	/// <returns>문자열(XML) 형태의 클래스 정보</returns>
 	public override string ToString()
 	{
-		string result = HSPUnityPluginController.hsp_facebookProfile_toString (mfacebookProfileNum);
+		string result = HSPUnityPluginController.hsp_facebookProfile_toString (mFacebookProfileNum);
 		HSPUnityPlugin.Log ("[HSPFacebookProfile] ToString : " + result);
 		return result;
 	}
@@ -35,7 +35,7 @@ public class HSPFacebookProfile
 	/// <returns>페이스북 ID</returns>
 	public string GetFacebookId()
 	{
-		string result = HSPUnityPluginController.hsp_facebookProfile_getFacebookId (mfacebookProfileNum);
+		string result = HSPUnityPluginController.hsp_facebookProfile_getFacebookId (mFacebookProfileNum);
 		HSPUnityPlugin.Log ("[HSPFacebookProfile] GetFacebookId : " + result);
 		return result;
 	}
@@ -46,7 +46,7 @@ public class HSPFacebookProfile
 	/// <returns>회원번호</returns>
 	public long GetMemberNo()
 	{
-		long result = HSPUnityPluginController.hsp_facebookProfile_getMemberNo (mfacebookProfileNum);
+		long result = HSPUnityPluginController.hsp_facebookProfile_getMemberNo (mFacebookProfileNum);
 		HSPUnityPlugin.Log ("[HSPFacebookProfile] GetMemberNo : " + result);
 		return result;
 	}
@@ -57,7 +57,7 @@ public class HSPFacebookProfile
 	/// <returns><c>true</c>: 친구 관계 가능, <c>false</c>:친구 관계 불가능</returns>
 	public bool IsMyFriend()
 	{
-		bool result = HSPUnityPluginController.hsp_facebookProfile_isMyFriend (mfacebookProfileNum);
+		bool result = HSPUnityPluginController.hsp_facebookProfile_isMyFriend (mFacebookProfileNum);
 		HSPUnityPlugin.Log ("[HSPFacebookProfile] IsMyFriend : " + result);
 		return result;
 	}
