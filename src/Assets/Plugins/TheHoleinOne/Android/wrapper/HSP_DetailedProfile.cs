@@ -168,7 +168,7 @@ public class HSPDetailedProfile
 	public List<int> GetPlayedGameNoList()
 	{
 		HSPUnityPlugin.Log ("[HSPDetailedProfile] GetPlayedGameNoList");
-		List<int> temp = new List<int> ();
+		List<int> gameNos = new List<int> ();
 
 		string returnString = HSPUnityPluginController.hsp_detailedProfile_getPlayedGameNoList (mDetailedProfileNum);
 
@@ -178,10 +178,10 @@ public class HSPDetailedProfile
 		{
 			int num = 0;
 			HSPUnityPlugin.GetIntValue (ref returnString, ref num);
-			temp.Add (num);
+			gameNos.Add (num);
 		}
 
-		return temp;
+		return gameNos;
 	}
 
 	/// <summary>

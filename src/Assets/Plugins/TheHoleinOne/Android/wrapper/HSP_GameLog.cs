@@ -78,14 +78,14 @@ public class HSPGameLog
 		{
 			HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
 		}
-		int[] temp = new int[gameNos.Count];
+		int[] nos = new int[gameNos.Count];
 
 		int num = 0;
 		foreach (int no in gameNos)
 		{
-			temp [num] = no;
+			nos [num] = no;
 			++num;
 		}
-		HSPUnityPluginController.hsp_gameLog_loadGameLogs (temp, memberNo, handlerNum);
+		HSPUnityPluginController.hsp_gameLog_loadGameLogs (nos, memberNo, handlerNum);
 	}
 }
