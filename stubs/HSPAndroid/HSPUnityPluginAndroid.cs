@@ -55,7 +55,7 @@ namespace com.hangame.hsp.unity
         private static string Token(object value)
         {
             if (value is bool) return (bool)value ? "true" : "false";
-            if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss");
+            if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             if (value is IEnumerable && !(value is string)) return "[" + string.Join(",", ((IEnumerable)value).Cast<object>().Select(Token)) + "]";
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
@@ -176,7 +176,7 @@ namespace com.hangame.hsp.unity
         // From the signed-in member, dated now (to the second, as the dates travel).
         public static void hsp_gameMail_sendGameMail(long receiverMemberNo, int contentType, string content, int handlerNum)
         {
-            DateTime now = DateTime.ParseExact(Token(DateTime.Now), "yyyyMMddHHmmss", null);
+            DateTime now = DateTime.ParseExact(Token(DateTime.Now), "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             GameMail mail = new GameMail { MailNo = ++sLastMailNo, SenderMemberNo = MemberNo, ReceiverMemberNo = receiverMemberNo,
                 ContentType = contentType, Content = content, SentDate = now, ReceivedDate = now };
             Mails.Add(mail);
@@ -186,7 +186,7 @@ namespace com.hangame.hsp.unity
         // The box's mails of that content type sent at or before baseDate, newest first: one page, then the total count.
         public static void hsp_gameMail_loadGameMails(int contentType, int targetMailBox, string baseDate, int pageNo, int pageSize, bool updateReadTime, int handlerNum)
         {
-            DateTime date = DateTime.ParseExact(baseDate, "yyyyMMddHHmmss", null);
+            DateTime date = DateTime.ParseExact(baseDate, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             List<GameMail> mails = Mails.Where(mail => InBox(mail, targetMailBox) && mail.ContentType == contentType && mail.SentDate <= date)
                 .OrderByDescending(mail => mail.SentDate).ThenByDescending(mail => mail.MailNo).ToList();
             List<GameMail> page = mails.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();

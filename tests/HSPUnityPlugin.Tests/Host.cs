@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +10,8 @@ static class Host
 {
     public static void Start()
     {
+        // A device whose locale keeps the Thai Buddhist calendar: the dates to and from the Java side stay Gregorian.
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("th-TH");
         if (GameObject.Find("HSPUnityPluginController") == null)
         {
             new GameObject("HSPUnityPluginController").AddComponent<HSPUnityPluginController>();

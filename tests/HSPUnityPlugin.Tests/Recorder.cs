@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -40,7 +41,7 @@ class Recorder :
         if (value == null) return "null";
         if (value is string) return (string)value;
         if (value is HSPResult) return "result " + ((HSPResult)value).GetCode();
-        if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss");
+        if (value is DateTime) return ((DateTime)value).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
         if (value is byte[]) return BitConverter.ToString((byte[])value);
         IDictionary map = value as IDictionary;
         if (map != null) return "{" + string.Join(", ", map.Keys.Cast<object>().Select(key => Text(key) + "=" + Text(map[key]))) + "}";

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 ///<summary>
 ///회원 정보, 팔로우 정보, 차단 정보, 제제 정보, 특정 SNS의 ID 등 사용자와 연동된 회원의 상세 내용을 알 수 있습니다.
@@ -136,7 +137,7 @@ public class HSPDetailedProfile
 	{
 		HSPUnityPlugin.Log ("[HSPDetailedProfile] GetPunishmentEndDate");
 		string from = HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate (mDetailedProfileNum, (int)type);
-		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", CultureInfo.InvariantCulture );
 	}
 
 	/// <summary>

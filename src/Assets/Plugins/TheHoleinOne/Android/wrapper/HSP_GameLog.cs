@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// 게임 플레이 로그 정보가 있는 클래스.
@@ -49,7 +50,7 @@ public class HSPGameLog
 	{
 		HSPUnityPlugin.Log ("[HSPGameLog] GetFirstPlayedDate");
 		string from = HSPUnityPluginController.hsp_gameLog_getFirstPlayedDate (mGameLogNum);
-		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", CultureInfo.InvariantCulture );
 	}
 
 	/// <summary>
@@ -60,7 +61,7 @@ public class HSPGameLog
 	{
 		HSPUnityPlugin.Log ("[HSPGameLog] GetLastPlayedDate");
 		string from = HSPUnityPluginController.hsp_gameLog_getLastPlayedDate (mGameLogNum);
-		return DateTime.ParseExact(from, "yyyyMMddHHmmss", null );
+		return DateTime.ParseExact(from, "yyyyMMddHHmmss", CultureInfo.InvariantCulture );
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// 회원과 회원 간 Mail을 주고 받을 수 있는 기능들이 있는 클래스.
@@ -136,7 +137,7 @@ public class HSPGameMail
 	{
 		HSPUnityPlugin.Log ("[HSPGameMail] GetSentDate");
 		string from = HSPUnityPluginController.hsp_gameMail_getSentDate (mGameMailNum);
-		return DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
+		return DateTime.ParseExact (from, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
 	}
 
 	/// <summary>
@@ -147,7 +148,7 @@ public class HSPGameMail
 	{
 		HSPUnityPlugin.Log ("[HSPGameMail] GetReceivedDate");
 		string from = HSPUnityPluginController.hsp_gameMail_getReceivedDate (mGameMailNum);
-		return DateTime.ParseExact (from, "yyyyMMddHHmmss", null);
+		return DateTime.ParseExact (from, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
 	}
 
 	/// <summary>
@@ -180,7 +181,7 @@ public class HSPGameMail
 			HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
 		}
 
-		HSPUnityPluginController.hsp_gameMail_loadGameMails (contentType, (int)targetMailBox, baseDate.ToString ("yyyyMMddHHmmss"), pageNo, pageSize, updateReadTime, handlerNum);
+		HSPUnityPluginController.hsp_gameMail_loadGameMails (contentType, (int)targetMailBox, baseDate.ToString ("yyyyMMddHHmmss", CultureInfo.InvariantCulture), pageNo, pageSize, updateReadTime, handlerNum);
 	}
 
 	/// <summary>

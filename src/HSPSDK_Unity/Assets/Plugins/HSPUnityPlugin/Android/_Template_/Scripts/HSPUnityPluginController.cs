@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -228,7 +229,7 @@ public partial class HSPUnityPluginController : MonoBehaviour
         {
             string utcFormat = string.Empty;
             HSPUnityPlugin.GetStringValue(ref res, ref utcFormat);
-            DateTime dateTime = DateTime.ParseExact(utcFormat, "yyyyMMddHHmmss", null);
+            DateTime dateTime = DateTime.ParseExact(utcFormat, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             int resultInt = 0;
             HSPUnityPlugin.GetIntValue(ref res, ref resultInt);
             HSPResult result = new HSPResult(resultInt);
